@@ -1,0 +1,4 @@
+#nullable enable
+
+using SpacetimeDB.BSATN;
+using SpacetimeDB.ClientApi;

@@ -1,0 +1,33 @@
+using System;
+using SpacetimeDB;
+using SpacetimeDB.BSATN;
+using SpacetimeDB.ClientApi;
+
+namespace SpacetimeDB.Types
+{
+    public abstract partial class Reducer
+    {
+        public sealed partial class SelectExchangeItem : Reducer, IReducerArgs, IStructuralReadWrite, IEquatable<SelectExchangeItem>
+        {
+            public readonly partial struct BSATN : IReadWrite<SelectExchangeItem>
+            {
+                /// <summary>
+                /// The registered product has no elements, so this reducer's argument type is
+                /// recorded as an empty record with nothing to encode.
+                /// </summary>
+                public AlgebraicType.Ref GetAlgebraicType(ITypeRegistrar registrar)
+                {
+                    return registrar.RegisterType<SelectExchangeItem>(_ => new AlgebraicType.Product(new AggregateElement[]
+                    {
+                    }));
+                }
+
+                /// <summary>
+                /// The explicit interface member forwards to the public method so both paths
+                /// register the same type.
+                /// </summary>
+                AlgebraicType IReadWrite<SelectExchangeItem>.GetAlgebraicType(ITypeRegistrar registrar) => GetAlgebraicType(registrar);
+            }
+        }
+    }
+}

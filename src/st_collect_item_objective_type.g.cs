@@ -1,0 +1,110 @@
+#nullable enable
+using System;
+using System.IO;
+using System.Runtime.Serialization;
+using System.Linq;
+using System.Net.Http;
+using System.Net.Http.Json;
+using System.Runtime.CompilerServices;
+using System.Text.Json.Serialization;
+namespace SpacetimeDB.Types
+{
+    [SpacetimeDB.Type]
+    [DataContract]
+    public sealed partial class StCollectItemObjective : IEquatable<StCollectItemObjective>, SpacetimeDB.BSATN.IStructuralReadWrite
+    {
+        [DataMember(Name = "item_definition_id")]
+        public uint ItemDefinitionId;
+        [DataMember(Name = "count")]
+        public uint Count;
+        
+        public StCollectItemObjective(
+            uint ItemDefinitionId,
+            uint Count
+        )
+        {
+            this.ItemDefinitionId = ItemDefinitionId;
+            this.Count = Count;
+        }
+        
+        public StCollectItemObjective()
+        {
+        }
+        
+        object SpacetimeDB.BSATN.IStructuralReadWrite.GetSerializer() => new BSATN();
+        
+        public override string ToString() =>
+        $"StCollectItemObjective {{ ItemDefinitionId = {SpacetimeDB.BSATN.StringUtil.GenericToString(ItemDefinitionId)}, Count = {SpacetimeDB.BSATN.StringUtil.GenericToString(Count)} }}";
+        public readonly partial struct BSATN : SpacetimeDB.BSATN.IReadWrite<StCollectItemObjective>
+        {
+            internal static readonly SpacetimeDB.BSATN.U32 ItemDefinitionIdRW = new();
+            internal static readonly SpacetimeDB.BSATN.U32 CountRW = new();
+            
+            public StCollectItemObjective Read(BinaryReader reader)
+            {
+                var value = new StCollectItemObjective();
+                value.ReadFields(reader);
+                return value;
+            }
+            
+            public void Write(BinaryWriter writer, StCollectItemObjective value)
+            {
+                value.WriteFields(writer);
+            }
+            
+            public SpacetimeDB.BSATN.AlgebraicType.Ref GetAlgebraicType(SpacetimeDB.BSATN.ITypeRegistrar registrar) => registrar.RegisterType<StCollectItemObjective>(_ => new SpacetimeDB.BSATN.AlgebraicType.Product(new SpacetimeDB.BSATN.AggregateElement[]
+            {
+                new SpacetimeDB.BSATN.AggregateElement(nameof(ItemDefinitionId), ItemDefinitionIdRW.GetAlgebraicType(registrar)),
+                new SpacetimeDB.BSATN.AggregateElement(nameof(Count), CountRW.GetAlgebraicType(registrar))
+            }));
+            
+            SpacetimeDB.BSATN.AlgebraicType SpacetimeDB.BSATN.IReadWrite<StCollectItemObjective>.GetAlgebraicType(SpacetimeDB.BSATN.ITypeRegistrar registrar) => GetAlgebraicType(registrar);
+        }
+        
+        public override int GetHashCode()
+        {
+            return ItemDefinitionId.GetHashCode() ^ Count.GetHashCode();
+        }
+        
+        public bool Equals(StCollectItemObjective? that)
+        {
+            if (((object?)that) == null)
+            {
+                return false;
+            }
+            return ItemDefinitionId.Equals(that.ItemDefinitionId) & Count.Equals(that.Count);
+        }
+        
+        public override bool Equals(object? that)
+        {
+            if (that is null)
+            {
+                return false;
+            }
+            var that_ = that as StCollectItemObjective;
+            if (((object?)that_) == null)
+            {
+                return false;
+            }
+            return Equals(that_);
+        }
+        
+        public static bool operator ==(StCollectItemObjective? this_, StCollectItemObjective? that)
+        {
+            if (((object?)this_) == null || ((object?)that) == null)
+            {
+                return object.Equals(this_, that);
+            }
+            return this_.Equals(that);
+        }
+        
+        public static bool operator !=(StCollectItemObjective? this_, StCollectItemObjective? that)
+        {
+            if (((object?)this_) == null || ((object?)that) == null)
+            {
+                return !object.Equals(this_, that);
+            }
+            return !this_.Equals(that);
+        }
+    }
+}
