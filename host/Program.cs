@@ -1,0 +1,189 @@
+using System;
+using System.Collections.Concurrent;
+using System.Diagnostics;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using Godot;
+
+namespace Prisatra.Host;
+
+/// <summary>
+/// Runs the game's scene tree at a fixed frame time and turns input lines into input:
+///   press PATH | type PATH TEXT | enter PATH | hover PATH | leave PATH | act PATH | wait N | show | quit
+/// After each line it runs a few frames and prints the visible controls. Paths are relative to
+/// the scene root. Ends on quit, at end of input, or when the game quits the tree.
+/// </summary>
+public static class Program
+{
+    private const double FrameTime = 1.0 / 60.0;
+    // Enough frames for the UI's tweens (at most 0.18 s) to settle after an input.
+    private const int SettleFrames = 15;
+
+    public static int Main()
+    {
+        Console.OutputEncoding = Encoding.UTF8;
+        var tree = new SceneTree();
+        Scene.Build(tree.Root);
+
+        var lines = new BlockingCollection<string>();
+        var reader = new Thread(() =>
+        {
+            string line;
+            while ((line = Console.In.ReadLine()) != null) lines.Add(line);
+            lines.CompleteAdding();
+        }) { IsBackground = true };
+        reader.Start();
+
+        int pending = SettleFrames;
+        bool showPending = true;
+        var clock = Stopwatch.StartNew();
+        long frame = 0;
+        while (!tree.QuitRequested)
+        {
+            if (pending == 0)
+            {
+                if (showPending) { PrintScreen(tree.Root); showPending = false; }
+                if (lines.TryTake(out var line))
+                {
+                    var (frames, show) = Handle(tree, line.Trim());
+                    if (frames < 0) break;
+                    pending = frames;
+                    showPending = show;
+                    continue;
+                }
+                if (lines.IsCompleted) break;
+            }
+            tree.RunFrame(FrameTime);
+            if (pending > 0) pending--;
+            // Fixed frame time in real time, so the network has time to answer between frames.
+            frame++;
+            var ahead = TimeSpan.FromSeconds(frame * FrameTime) - clock.Elapsed;
+            if (ahead > TimeSpan.Zero) Thread.Sleep(ahead);
+        }
+        Console.Out.Flush();
+        return tree.ExitCode;
+    }
+
+    // Returns the frames to run before the screen is printed (-1 ends the program).
+    private static (int frames, bool show) Handle(SceneTree tree, string line)
+    {
+        if (line.Length == 0 || line.StartsWith('#')) return (0, false);
+        if (Console.IsInputRedirected) Console.WriteLine("> " + line);
+        var parts = line.Split(' ', 3, StringSplitOptions.RemoveEmptyEntries);
+        string cmd = parts[0];
+        switch (cmd)
+        {
+            case "quit": return (-1, false);
+            case "show": return (0, true);
+            case "wait":
+                if (parts.Length > 1 && int.TryParse(parts[1], NumberStyles.None, CultureInfo.InvariantCulture, out int n))
+                    return (n, true);
+                Console.WriteLine("usage: wait <frames>");
+                return (0, false);
+        }
+        if (parts.Length < 2)
+        {
+            Console.WriteLine($"unknown or incomplete input: {line}");
+            return (0, false);
+        }
+        var node = tree.Root.GetNodeOrNull(parts[1]);
+        if (node == null)
+        {
+            Console.WriteLine($"no node at {parts[1]}");
+            return (0, false);
+        }
+        if (node is CanvasItem item && !item.IsVisibleInTree() && cmd != "act")
+            Console.WriteLine($"note: {parts[1]} is not visible");
+        switch (cmd)
+        {
+            case "press" when node is BaseButton button:
+                if (button.Disabled) Console.WriteLine($"{parts[1]} is disabled");
+                button.SimulatePress();
+                break;
+            case "type" when node is LineEdit edit:
+                edit.SimulateType(parts.Length > 2 ? parts[2] : "");
+                break;
+            case "enter" when node is LineEdit edit:
+                edit.SimulateSubmit();
+                break;
+            case "hover":
+                if (node is Control hovered) hovered.SimulateMouseEnter();
+                else CallIfPresent(node, "OnHoverEnter");
+                break;
+            case "leave":
+                if (node is Control left) left.SimulateMouseExit();
+                else CallIfPresent(node, "OnHoverExit");
+                break;
+            case "act":
+                Act(node);
+                break;
+            default:
+                Console.WriteLine($"cannot {cmd} a {node.GetType().Name} ({line})");
+                return (0, false);
+        }
+        return (SettleFrames, true);
+    }
+
+    // A click in the world on an interactable: its primary action's callback runs. The game's
+    // interactables expose GetPrimaryAction() returning an action (or null when none is offered)
+    // that carries the callback; they are found by that member, as the engine finds scripts.
+    private static void Act(Node node)
+    {
+        var get = node.GetType().GetMethod("GetPrimaryAction", BindingFlags.Public | BindingFlags.Instance, Type.EmptyTypes);
+        if (get == null)
+        {
+            Console.WriteLine($"{node.Name} is not interactable");
+            return;
+        }
+        var action = get.Invoke(node, null);
+        if (action == null)
+        {
+            Console.WriteLine($"{node.Name} offers no action now");
+            return;
+        }
+        var type = action.GetType();
+        var callback = type.GetProperties().Where(p => p.PropertyType == typeof(Action)).Select(p => p.GetValue(action))
+            .Concat(type.GetFields().Where(f => f.FieldType == typeof(Action)).Select(f => f.GetValue(action)))
+            .OfType<Action>().FirstOrDefault();
+        if (callback == null) Console.WriteLine($"{node.Name}: its action has no callback");
+        else callback();
+    }
+
+    private static void CallIfPresent(Node node, string method)
+    {
+        var m = node.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.Instance, Type.EmptyTypes);
+        if (m != null) m.Invoke(node, null);
+        else Console.WriteLine($"{node.Name} does not take {method}");
+    }
+
+    private static void PrintScreen(Node root)
+    {
+        var sb = new StringBuilder("--- screen ---\n");
+        foreach (var child in root.GetChildren()) Describe(child, child.Name, sb);
+        sb.Append("--------------");
+        Console.WriteLine(sb.ToString());
+    }
+
+    // Containers only lay out their children, so only the controls inside them are listed.
+    private static void Describe(Node node, string path, StringBuilder sb)
+    {
+        if (node is CanvasItem item && !item.Visible) return;
+        if (node is Control control && node is not Container)
+        {
+            sb.Append(path).Append("  ").Append(node.GetType().Name);
+            string text = node switch { Label l => l.Text, Button b => b.Text, LineEdit e => e.Text, _ => null };
+            if (text != null) sb.Append(" \"").Append(text).Append('"');
+            if (node is LineEdit { Text.Length: 0 } empty && empty.PlaceholderText.Length > 0)
+                sb.Append(" (placeholder \"").Append(empty.PlaceholderText).Append("\")");
+            if (node is BaseButton { ToggleMode: true, ButtonPressed: true }) sb.Append(" [pressed]");
+            if (node is BaseButton { Disabled: true }) sb.Append(" [disabled]");
+            if (control.Modulate.A < 1f) sb.Append(" [alpha ").Append(control.Modulate.A.ToString("0.##", CultureInfo.InvariantCulture)).Append(']');
+            if (control.TooltipText.Length > 0) sb.Append(" (tooltip \"").Append(control.TooltipText).Append("\")");
+            sb.Append('\n');
+        }
+        foreach (var child in node.GetChildren()) Describe(child, path + "/" + child.Name, sb);
+    }
+}
