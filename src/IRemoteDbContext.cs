@@ -14,6 +14,6 @@ namespace SpacetimeDB.Types
         /// Business logic errors (like failed validation checks) typically result in a committed transaction containing an error entry in the status table.
         /// Subscribe to this event to handle runtime errors like network issues or server panics.
         /// </summary>
-        event System.Action<SpacetimeDB.ReducerEventContext, System.Exception>? OnUnhandledReducerError;
+        event System.Action<ReducerEventContext, System.Exception>? OnUnhandledReducerError;
     }
 }

@@ -2,7 +2,6 @@ using SpacetimeDB;
 using SpacetimeDB.ClientSDK;
 using SpacetimeDB.BSATN;
 using SpacetimeDB.Internal;
-using ClientApi;
 using Thread = System.Threading.Thread;
 using ThreadStart = System.Threading.ThreadStart;
 

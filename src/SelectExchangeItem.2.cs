@@ -11,14 +11,13 @@ namespace SpacetimeDB.Types
         {
             public readonly partial struct BSATN : IReadWrite<SelectExchangeItem>
             {
-                /// <summary>
-                /// The registered product has no elements, so this reducer's argument type is
-                /// recorded as an empty record with nothing to encode.
-                /// </summary>
                 public AlgebraicType.Ref GetAlgebraicType(ITypeRegistrar registrar)
                 {
                     return registrar.RegisterType<SelectExchangeItem>(_ => new AlgebraicType.Product(new AggregateElement[]
                     {
+                        new(nameof(ExchangeId), ExchangeIdRW.GetAlgebraicType(registrar)),
+                        new(nameof(ItemInstanceId), ItemInstanceIdRW.GetAlgebraicType(registrar)),
+                        new(nameof(Quantity), QuantityRW.GetAlgebraicType(registrar)),
                     }));
                 }
 

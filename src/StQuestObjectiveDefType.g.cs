@@ -15,11 +15,9 @@ namespace SpacetimeDB.Types
         StDeliverItemObjective DeliverItem,
         StClearDungeonObjective ClearDungeon,
         StBuyItemObjective BuyItem,
-        (
             StWinEncounterObjective WinEncounter,
             StCollectItemObjective CollectItem,
             StInteractWithObjectObjective InteractWithObject
-        )
     )>
     {
     }

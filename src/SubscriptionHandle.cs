@@ -3,7 +3,6 @@ using SpacetimeDB;
 using SpacetimeDB.ClientSDK;
 using SpacetimeDB.BSATN;
 using SpacetimeDB.Internal;
-using ClientApi;
 using Thread = System.Threading.Thread;
 using ThreadStart = System.Threading.ThreadStart;
 
