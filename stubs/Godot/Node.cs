@@ -157,7 +157,7 @@ namespace Godot
             IsFreed = true;
         }
 
-        public Tween CreateTween() => SceneTree.Current.CreateTween().BindNode(this);
+        public Tween CreateTween() => (_tree ?? SceneTree.Current).CreateTween().BindNode(this);
 
         public Viewport GetViewport()
         {
