@@ -95,8 +95,12 @@ public static class Program
             Console.WriteLine($"no node at {parts[1]}");
             return (0, false);
         }
-        if (node is CanvasItem item && !item.IsVisibleInTree() && cmd != "act")
-            Console.WriteLine($"note: {parts[1]} is not visible");
+        // Hidden controls take no input, as on screen.
+        if (node is CanvasItem item && !item.IsVisibleInTree())
+        {
+            Console.WriteLine($"{parts[1]} is not visible");
+            return (0, false);
+        }
         switch (cmd)
         {
             case "press" when node is BaseButton button:
