@@ -188,6 +188,8 @@ public static class Program
             if (control.TooltipText.Length > 0) sb.Append(" (tooltip \"").Append(control.TooltipText).Append("\")");
             sb.Append('\n');
         }
+        // Text shown in the world (floating numbers) is on screen too.
+        if (node is Label3D label3D) sb.Append(path).Append("  Label3D \"").Append(label3D.Text).Append("\"\n");
         foreach (var child in node.GetChildren()) Describe(child, path + "/" + child.Name, sb);
     }
 }

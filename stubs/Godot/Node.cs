@@ -298,6 +298,12 @@ namespace Godot
         }
     }
 
+    public partial class Label3D : Node3D
+    {
+        public string Text { get; set; } = "";
+        public Color Modulate { get; set; } = new(1f, 1f, 1f);
+    }
+
     public partial class MeshInstance3D : Node3D
     {
         private readonly Dictionary<int, Material> _overrides = new();

@@ -15,7 +15,7 @@ namespace Prisatra.Scenes;
 /// </summary>
 public partial class WorldScene : Node3D
 {
-    private const string MarketRoot = "Hud/MarketWindow/VBox/ContentSlot/ContentRoot";
+    private const string MarketRoot = "HUD/MarketWindow/VBox/ContentSlot/ContentRoot";
 
     private readonly SubscriptionScope _subs = new();
     private DbConnection _conn;
@@ -52,9 +52,11 @@ public partial class WorldScene : Node3D
         Instance = this;
         SelectedCharacterId = 0;
         ActiveCombatId = 0;
-        _marketWindow = GetNode<GameWindow>("Hud/MarketWindow");
+        _marketWindow = GetNode<GameWindow>("HUD/MarketWindow");
         _marketItems = GetNode<VBoxContainer>($"{MarketRoot}/Items");
         _sellForm = GetNode<MarketSellForm>($"{MarketRoot}/SellForm");
+        GetNode<SystemActionsWidget>("HUD/SystemActions")
+            .SetSettingsWindow(GetNode<GameWindow>("HUD/SettingsWindow"), new WindowToggles());
     }
 
     public override void _ExitTree()
