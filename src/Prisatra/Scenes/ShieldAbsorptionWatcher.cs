@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using Godot;
-using Prisatra.IO.Table;
 using Prisatra.Network;
 using SpacetimeDB.Types;
 

@@ -43,7 +43,7 @@ public partial class CombatResultWindow : GameWindow
         if (xpReward != null)
         {
             _xpLabel.Text = $"+{xpReward.XpGained:N0} XP";
-            _kamasLabel.Text = $"+{xpReward.KamasGained:N0}";
+            _kamasLabel.Text = $"+{xpReward.KomasGained:N0}";
         }
         else
         {

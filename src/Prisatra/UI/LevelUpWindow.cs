@@ -82,7 +82,7 @@ public partial class LevelUpWindow : GameWindow
                          .OrderBy(s => s.RequiredLevel))
             {
                 anyNew = true;
-                _spellsList.AddChild(BuildSpellRow(spell.Name, SpellDefService.GetIcon(spell.Id)));
+                _spellsList.AddChild(BuildSpellRow(Prisatra.Data.LocalizationService.Instance.Tr(spell.NameKey), SpellDefService.GetIcon(spell.Id)));
             }
         }
 
