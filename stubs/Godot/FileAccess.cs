@@ -48,6 +48,13 @@ public partial class FileAccess : RefCounted, IDisposable
     public static Error GetOpenError() => _openError;
     public static bool FileExists(string path) => File.Exists(ProjectSettings.GlobalizePath(path));
 
+    /// <summary>The whole file as UTF-8 text; "" when it cannot be read (the open error tells why).</summary>
+    public static string GetFileAsString(string path)
+    {
+        using var file = Open(path, ModeFlags.Read);
+        return file?.GetAsText() ?? "";
+    }
+
     public ulong GetLength() => (ulong)_stream.Length;
     public ulong GetPosition() => (ulong)_stream.Position;
     public bool EofReached() => _eof;

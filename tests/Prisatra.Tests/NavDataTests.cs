@@ -4,7 +4,6 @@ using Xunit;
 
 namespace Prisatra.Tests;
 
-[Collection("Client")]
 public class NavDataTests
 {
     private static byte[] NavFile(uint magic = 0x5641_4E52, ushort version = 1)

@@ -4,9 +4,6 @@ using Xunit;
 
 namespace Prisatra.Tests;
 
-/// <summary>Tests that read the engine's error output or the one client connection run alone.</summary>
-[CollectionDefinition("Client", DisableParallelization = true)]
-public class ClientCollection { }
 
 public static class Output
 {
