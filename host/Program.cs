@@ -188,8 +188,10 @@ public static class Program
             if (control.TooltipText.Length > 0) sb.Append(" (tooltip \"").Append(control.TooltipText).Append("\")");
             sb.Append('\n');
         }
-        // Text shown in the world (floating numbers) is on screen too.
+        // Text shown in the world (floating numbers) and the colour of world objects are on screen too.
         if (node is Label3D label3D) sb.Append(path).Append("  Label3D \"").Append(label3D.Text).Append("\"\n");
+        if (node is MeshInstance3D mesh && mesh.GetSurfaceOverrideMaterial(0) is BaseMaterial3D material)
+            sb.Append(path).Append("  MeshInstance3D (colour ").Append(material.AlbedoColor).Append(")\n");
         foreach (var child in node.GetChildren()) Describe(child, path + "/" + child.Name, sb);
     }
 }
