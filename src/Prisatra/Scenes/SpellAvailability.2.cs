@@ -254,7 +254,7 @@ public sealed class SpellCooldownCache
 
                 // Values that do not fit an unsigned 32-bit count, such as negatives, fractions or
                 // strings, are skipped.
-                if (prop.Value.TryGetUInt32(out var casts))
+                if (prop.Value.ValueKind == JsonValueKind.Number && prop.Value.TryGetUInt32(out var casts))
                 {
                     map[targetId] = casts;
                 }
