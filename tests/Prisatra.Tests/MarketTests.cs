@@ -58,12 +58,14 @@ public class MarketTests
         Assert.NotNull(Game.Find<Label>(form, l => l.Text == "Listing fee: 2"));
         Assert.NotNull(Game.Find<Label>(form, l => l.Text == "Cheapest now: 40" && l.Visible));
         Assert.False(create.Disabled);
+        Game.Find<Button>(form, b => b.Name == "Next").SimulatePress();
+        Assert.NotNull(Game.Find<Label>(form, l => l.Text == "Cheapest now: 350"));
 
         game.Until(() => create.Disabled, "update currency {\"Id\": 1, \"CharacterId\": 1, \"CurrencyType\": \"Coins\", \"Amount\": 1}");
         game.Until(() => !create.Disabled, "update currency {\"Id\": 1, \"CharacterId\": 1, \"CurrencyType\": \"Coins\", \"Amount\": 5000}");
         create.SimulatePress();
         game.Until(() => game.ServerOutput.ToString().Contains("call create_market_listing"));
-        Assert.Matches("call create_market_listing: .*102.*1.*120", game.ServerOutput.ToString());
+        Assert.Matches("call create_market_listing: .*102.*10.*120", game.ServerOutput.ToString());
         Assert.Equal("", price.Text);
     }
 }
