@@ -1,5 +1,3 @@
-using System.Net;
-using System.Net.Sockets;
 using Prisatra.Server;
 using SpacetimeDB;
 using SpacetimeDB.Types;
@@ -19,10 +17,7 @@ public sealed class ConnectionTests : IDisposable
 
     public ConnectionTests()
     {
-        var probe = new TcpListener(IPAddress.Loopback, 0);
-        probe.Start();
-        var port = ((IPEndPoint)probe.LocalEndpoint).Port;
-        probe.Stop();
+        var port = StandIn.FreePort();
         server = new GameServer(port, output);
         server.Apply("insert character " + Hero);
         server.Apply("insert character " + Rival);

@@ -1,5 +1,3 @@
-using System.Net;
-using System.Net.Sockets;
 using Godot;
 using Prisatra.Scenes;
 using Prisatra.Server;
@@ -20,10 +18,7 @@ public sealed class Game : IDisposable
 
     public Game()
     {
-        var probe = new TcpListener(IPAddress.Loopback, 0);
-        probe.Start();
-        var port = ((IPEndPoint)probe.LocalEndpoint).Port;
-        probe.Stop();
+        var port = StandIn.FreePort();
         Server = new GameServer(port, ServerOutput);
         var root = new DirectoryInfo(AppContext.BaseDirectory);
         while (!File.Exists(Path.Combine(root.FullName, "Prisatra.sln"))) root = root.Parent;

@@ -17,6 +17,16 @@ public sealed class StandIn : IDisposable
     internal static void KeepUserFilesInTemp() =>
         Environment.SetEnvironmentVariable("PRISATRA_USER_DIR", Directory.CreateTempSubdirectory("prisatra-user").FullName);
 
+    /// <summary>A loopback port nothing listens on now.</summary>
+    public static int FreePort()
+    {
+        var probe = new TcpListener(IPAddress.Loopback, 0);
+        probe.Start();
+        var port = ((IPEndPoint)probe.LocalEndpoint).Port;
+        probe.Stop();
+        return port;
+    }
+
     public readonly StringWriter ServerOutput = new();
     public readonly GameServer Server;
     public readonly SpacetimeManager Manager = new();
@@ -25,10 +35,7 @@ public sealed class StandIn : IDisposable
 
     public StandIn(bool serve, params string[] lines)
     {
-        var probe = new TcpListener(IPAddress.Loopback, 0);
-        probe.Start();
-        var port = ((IPEndPoint)probe.LocalEndpoint).Port;
-        probe.Stop();
+        var port = FreePort();
         Server = new GameServer(port, ServerOutput);
         foreach (var line in lines) Server.Apply(line);
         if (serve) Server.Start();
