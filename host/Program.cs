@@ -2,11 +2,10 @@ using System;
 using System.Collections.Concurrent;
 using System.Diagnostics;
 using System.Globalization;
-using System.Linq;
-using System.Reflection;
 using System.Text;
 using System.Threading;
 using Godot;
+using Prisatra.Scenes;
 
 namespace Prisatra.Host;
 
@@ -113,13 +112,17 @@ public static class Program
             case "enter" when node is LineEdit edit:
                 edit.SimulateSubmit();
                 break;
-            case "hover":
-                if (node is Control hovered) hovered.SimulateMouseEnter();
-                else CallIfPresent(node, "OnHoverEnter");
+            case "hover" when node is Control hovered:
+                hovered.SimulateMouseEnter();
                 break;
-            case "leave":
-                if (node is Control left) left.SimulateMouseExit();
-                else CallIfPresent(node, "OnHoverExit");
+            case "hover" when node is IInteractable hovered:
+                hovered.OnHoverEnter();
+                break;
+            case "leave" when node is Control left:
+                left.SimulateMouseExit();
+                break;
+            case "leave" when node is IInteractable left:
+                left.OnHoverExit();
                 break;
             case "act":
                 Act(node);
@@ -131,36 +134,15 @@ public static class Program
         return (SettleFrames, true);
     }
 
-    // A click in the world on an interactable: its primary action's callback runs. The game's
-    // interactables expose GetPrimaryAction() returning an action (or null when none is offered)
-    // that carries the callback; they are found by that member, as the engine finds scripts.
+    // A click in the world on an interactable: its primary action's callback runs.
     private static void Act(Node node)
     {
-        var get = node.GetType().GetMethod("GetPrimaryAction", BindingFlags.Public | BindingFlags.Instance, Type.EmptyTypes);
-        if (get == null)
-        {
+        if (node is not IInteractable interactable)
             Console.WriteLine($"{node.Name} is not interactable");
-            return;
-        }
-        var action = get.Invoke(node, null);
-        if (action == null)
-        {
+        else if (interactable.GetPrimaryAction() is not { } action)
             Console.WriteLine($"{node.Name} offers no action now");
-            return;
-        }
-        var type = action.GetType();
-        var callback = type.GetProperties().Where(p => p.PropertyType == typeof(Action)).Select(p => p.GetValue(action))
-            .Concat(type.GetFields().Where(f => f.FieldType == typeof(Action)).Select(f => f.GetValue(action)))
-            .OfType<Action>().FirstOrDefault();
-        if (callback == null) Console.WriteLine($"{node.Name}: its action has no callback");
-        else callback();
-    }
-
-    private static void CallIfPresent(Node node, string method)
-    {
-        var m = node.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.Instance, Type.EmptyTypes);
-        if (m != null) m.Invoke(node, null);
-        else Console.WriteLine($"{node.Name} does not take {method}");
+        else
+            action.Callback();
     }
 
     private static void PrintScreen(Node root)
