@@ -52,11 +52,8 @@ namespace Prisatra.Server
         private readonly TextWriter output;
         private readonly HttpListener listener = new();
 
-        public int Port { get; }
-
         public GameServer(int port, TextWriter? output = null)
         {
-            Port = port;
             this.output = TextWriter.Synchronized(output ?? Console.Out);
             // Table names, row types and primary keys are read from the client's own handles.
             var db = new DbConnection().Db;

@@ -7,19 +7,12 @@ namespace SpacetimeDB
         string ToSql();
     }
 
-    /// <summary>A whole table with its column handles; ToSql selects every row.</summary>
+    /// <summary>A whole table; ToSql selects every row. Its column handles are not kept: no query filters on them.</summary>
     public sealed class Table<TRow, TCols, TIxCols> : IQuery<TRow>
     {
         private readonly string tableName;
-        public TCols Cols { get; }
-        public TIxCols IxCols { get; }
 
-        public Table(string tableName, TCols cols, TIxCols ixCols)
-        {
-            this.tableName = tableName;
-            Cols = cols;
-            IxCols = ixCols;
-        }
+        public Table(string tableName, TCols cols, TIxCols ixCols) => this.tableName = tableName;
 
         public string ToSql() => $"SELECT * FROM {SqlName.Quote(tableName)}";
     }
@@ -27,27 +20,13 @@ namespace SpacetimeDB
     /// <summary>A column of a table, named as the server names it.</summary>
     public sealed class Col<TRow, TValue>
     {
-        public string TableName { get; }
-        public string ColumnName { get; }
-
-        public Col(string tableName, string columnName)
-        {
-            TableName = tableName;
-            ColumnName = columnName;
-        }
+        public Col(string tableName, string columnName) { }
     }
 
     /// <summary>An indexed column of a table.</summary>
     public sealed class IxCol<TRow, TValue>
     {
-        public string TableName { get; }
-        public string ColumnName { get; }
-
-        public IxCol(string tableName, string columnName)
-        {
-            TableName = tableName;
-            ColumnName = columnName;
-        }
+        public IxCol(string tableName, string columnName) { }
     }
 
     internal static class SqlName

@@ -72,8 +72,6 @@ namespace SpacetimeDB
             b = BinaryPrimitives.ReadUInt64LittleEndian(bytes.AsSpan(8));
         }
 
-        public static ConnectionId FromHexString(string hex) => new(Convert.FromHexString(hex));
-
         public byte[] ToByteArray()
         {
             var bytes = new byte[16];
