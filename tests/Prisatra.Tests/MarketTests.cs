@@ -45,7 +45,9 @@ public class MarketTests
     public void Sell_form_fills_on_pick_keeps_digits_follows_fee_and_cheapest_gates_Create_and_sends_the_listing()
     {
         using var game = new Game();
-        game.Node<MarketBoardNode>("Map/MarketBoard").GetPrimaryAction().Value.Callback();
+        // A second Browse rebuilds the item list under the same names.
+        for (int i = 0; i < 2; i++) game.Node<MarketBoardNode>("Map/MarketBoard").GetPrimaryAction().Value.Callback();
+        game.Frame();
         var form = game.Node<MarketSellForm>(Market + "SellForm");
         game.Node<Button>(Market + "Items/Item102").SimulatePress();
         Assert.NotNull(Game.Find<Label>(form, l => l.Text == "Wolf Pelt  ×25"));

@@ -64,7 +64,6 @@ public class RewardWindowTests
         Assert.Equal("+1,200 XP", game.Node<Label>(Result + "RewardsGrid/XpLabel").Text);
         Assert.Equal("+85", game.Node<Label>(Result + "RewardsGrid/KamasLabel").Text);
         var slot = Game.Find<ItemSlotPanel>(window);
-        Assert.Equal(9u, slot.ItemDefinitionId);
         Assert.Equal("x2", Game.Find<Label>(slot).Text);
 
         Assert.NotNull(game.Tree.Root.GetNodeOrNull("WorldScene/FloatingNumbers"));

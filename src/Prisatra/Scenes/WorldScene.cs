@@ -151,8 +151,12 @@ public partial class WorldScene : Node3D
     private void RefreshMarket()
     {
         if (_conn == null || !_marketWindow.Visible) return;
+        // Taken out at once, so the new buttons keep their names (Item<id>) in this frame.
         foreach (var child in _marketItems.GetChildren())
+        {
+            _marketItems.RemoveChild(child);
             child.QueueFree();
+        }
         var inventory = _conn.Db.CharacterInventory.Iter().FirstOrDefault(i => i.CharacterId == SelectedCharacterId);
         foreach (var item in inventory?.Items ?? new List<ItemDetailsView>())
         {

@@ -8,8 +8,6 @@ public partial class ItemSlotPanel : PanelContainer
     private readonly TextureRect _icon;
     private readonly Label _quantity;
 
-    public uint ItemDefinitionId { get; private set; }
-
     public ItemSlotPanel()
     {
         CustomMinimumSize = new Vector2(UiTokens.Metric.Slot, UiTokens.Metric.Slot);
@@ -25,7 +23,6 @@ public partial class ItemSlotPanel : PanelContainer
 
     public void Set(uint itemDefinitionId, uint quantity, Texture2D icon)
     {
-        ItemDefinitionId = itemDefinitionId;
         _icon.Texture = icon;
         _quantity.Text = $"x{quantity}";
     }
