@@ -47,4 +47,16 @@ public class ShieldNumbersTests
         Assert.Empty(Numbers(game, Buff("update", 1, 11, 1, 30), Buff("delete", 1, 11, 1, 30)));
         Assert.Equal(new[] { "20" }, Numbers(game, Buff("delete", 2, 12, 3, 20)));
     }
+
+    [Fact]
+    public void A_fighters_shield_total_counts_only_shield_buffs()
+    {
+        using var game = Combat();
+        game.Until(() => ShieldValue.For(11) == 37,
+            "insert buff_definition {\"Id\": 2, \"NameKey\": \"buff.boost.name\", \"DescKey\": \"\", \"BuffType\": \"StatBoost\", \"Element\": \"Neutral\", \"MaxStacks\": 1}",
+            "insert combat_buff {\"Id\": 3, \"CombatEntityId\": 11, \"BuffDefinitionId\": 2, \"TurnsLeft\": 3, \"Value\": 50}",
+            Buff("insert", 4, 11, 3, 7));
+        Assert.Equal(20, ShieldValue.For(12));
+        Assert.Equal(0, ShieldValue.For(0));
+    }
 }
