@@ -110,22 +110,25 @@ public partial class Image : Resource
     private int _width;
     private int _height;
     private Format _format;
+    private bool _mipmaps;
     private byte[] _data = Array.Empty<byte>();
 
     public static Image CreateFromData(int width, int height, bool useMipmaps, Format format, byte[] data)
     {
-        if (data.Length != width * height * PixelSize(format))
+        int size = DataSize(width, height, useMipmaps, format);
+        if (data.Length != size)
         {
-            GD.PushError($"Image.CreateFromData: expected {width * height * PixelSize(format)} bytes, got {data.Length}.");
+            GD.PushError($"Image.CreateFromData: expected {size} bytes, got {data.Length}.");
             return null;
         }
-        return new Image { _width = width, _height = height, _format = format, _data = (byte[])data.Clone() };
+        return new Image { _width = width, _height = height, _format = format, _mipmaps = useMipmaps, _data = (byte[])data.Clone() };
     }
 
     public int GetWidth() => _width;
     public int GetHeight() => _height;
     public Format GetFormat() => _format;
     public byte[] GetData() => (byte[])_data.Clone();
+    public bool HasMipmaps() => _mipmaps;
     public bool IsCompressed() => false;
     public Error Decompress() => Error.Ok;
 
@@ -133,8 +136,10 @@ public partial class Image : Resource
     {
         if (format == _format) return;
         int from = PixelSize(_format), to = PixelSize(format);
-        var result = new byte[_width * _height * to];
-        for (int p = 0; p < _width * _height; p++)
+        // Every mipmap level is converted along with the full image.
+        int pixels = _data.Length / from;
+        var result = new byte[pixels * to];
+        for (int p = 0; p < pixels; p++)
         {
             var (r, g, b, a) = Decode(_data, p * from, _format);
             Encode(result, p * to, format, r, g, b, a);
@@ -143,7 +148,20 @@ public partial class Image : Resource
         _format = format;
     }
 
-    internal Image Copy() => CreateFromData(_width, _height, false, _format, _data);
+    internal Image Copy() => CreateFromData(_width, _height, _mipmaps, _format, _data);
+
+    // With mipmaps the data holds each level after the full image, each half the size of the one before, down to 1x1.
+    private static int DataSize(int width, int height, bool mipmaps, Format format)
+    {
+        int pixels = width * height;
+        while (mipmaps && (width > 1 || height > 1))
+        {
+            width = Math.Max(width / 2, 1);
+            height = Math.Max(height / 2, 1);
+            pixels += width * height;
+        }
+        return pixels * PixelSize(format);
+    }
 
     private static int PixelSize(Format format) => format switch
     {

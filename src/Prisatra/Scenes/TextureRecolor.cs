@@ -56,7 +56,7 @@ public static class TextureRecolor
         Retint(data, key, target, tolerance, softness);
 
         // a new image is built from the retinted bytes; the source texture is left untouched.
-        var packed = Image.CreateFromData(image.GetWidth(), image.GetHeight(), false,
+        var packed = Image.CreateFromData(image.GetWidth(), image.GetHeight(), image.HasMipmaps(),
             Image.Format.Rgba8, data);
 
         var result = ImageTexture.CreateFromImage(packed);
