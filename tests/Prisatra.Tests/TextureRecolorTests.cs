@@ -32,6 +32,18 @@ public class TextureRecolorTests
     }
 
     [Fact]
+    public void Recolor_keeps_the_mipmaps_of_a_source_that_has_them()
+    {
+        // A 2x1 key-grey image with its 1x1 mipmap level after it.
+        var source = ImageTexture.CreateFromImage(Image.CreateFromData(2, 1, true, Image.Format.Rgba8,
+            new byte[] { 128, 128, 128, 255, 128, 128, 128, 255, 128, 128, 128, 255 }));
+        var image = TextureRecolor.Recolor(source, Key, Red).GetImage();
+
+        Assert.True(image.HasMipmaps());
+        Assert.Equal(new byte[] { 255, 0, 0, 255, 255, 0, 0, 255, 255, 0, 0, 255 }, image.GetData());
+    }
+
+    [Fact]
     public void Recolor_caches_per_source_and_skips_a_target_equal_to_the_key()
     {
         var source = Source();
