@@ -45,13 +45,13 @@ namespace SpacetimeDB.Types
 
             public override int GetHashCode()
             {
-                int hashme_c = SpellId.GetHashCode();
-                int hashme_a = TargetX.GetHashCode();
-                int hashme_b = TargetY.GetHashCode();
+                int spellIdHash = SpellId.GetHashCode();
+                int targetXHash = TargetX.GetHashCode();
+                int targetYHash = TargetY.GetHashCode();
                 // XOR is order-blind and cancels equal parts: SpellId 0, TargetX 5, TargetY 5
                 // gives 0 ^ 5 ^ 5 = 0, the same hash as all zeros. Equality stays correct; only
                 // spread suffers.
-                return hashme_c ^ hashme_a ^ hashme_b;
+                return spellIdHash ^ targetXHash ^ targetYHash;
             }
 
             public bool Equals(CastSpell that)
@@ -60,12 +60,12 @@ namespace SpacetimeDB.Types
                 {
                     return false;
                 }
-                bool cmp_c = SpellId.Equals(that.SpellId);
-                bool cmp_a = TargetX.Equals(that.TargetX);
-                bool cmp_b = TargetY.Equals(that.TargetY);
+                bool spellIdEqual = SpellId.Equals(that.SpellId);
+                bool targetXEqual = TargetX.Equals(that.TargetX);
+                bool targetYEqual = TargetY.Equals(that.TargetY);
                 // All three fields are evaluated before combining, so there is no short-circuit on
                 // the first difference.
-                return cmp_c && cmp_a && cmp_b;
+                return spellIdEqual && targetXEqual && targetYEqual;
             }
 
             public override bool Equals(object that)

@@ -39,9 +39,9 @@ namespace SpacetimeDB.Types
             {
                 // A null name hashes as 0, so a null name and any empty-hash value can collide
                 // without breaking equality.
-                int hashme_b = CharacterName == null ? 0 : CharacterName.GetHashCode();
-                int hashme_a = NewGround.GetHashCode();
-                return hashme_b ^ hashme_a;
+                int characterNameHash = CharacterName == null ? 0 : CharacterName.GetHashCode();
+                int newGroundHash = NewGround.GetHashCode();
+                return characterNameHash ^ newGroundHash;
             }
 
             public bool Equals(ChangeCharacterGround that)
@@ -52,9 +52,9 @@ namespace SpacetimeDB.Types
                 }
                 // Two null names count as equal; a null name never equals a non-null one. The
                 // comparison is ordinal and case-sensitive.
-                bool cmp_b = CharacterName == null ? that.CharacterName == null : CharacterName.Equals(that.CharacterName);
-                bool cmp_a = NewGround.Equals(that.NewGround);
-                return cmp_b && cmp_a;
+                bool characterNameEqual = CharacterName == null ? that.CharacterName == null : CharacterName.Equals(that.CharacterName);
+                bool newGroundEqual = NewGround.Equals(that.NewGround);
+                return characterNameEqual && newGroundEqual;
             }
 
             public override bool Equals(object that)

@@ -38,11 +38,11 @@ namespace SpacetimeDB.Types
 
             public override int GetHashCode()
             {
-                int hashme_b = CharacterId.GetHashCode();
-                int hashme_a = CombatId.GetHashCode();
+                int characterIdHash = CharacterId.GetHashCode();
+                int combatIdHash = CombatId.GetHashCode();
                 // The ulong hash already folds its high and low halves into an int before the XOR.
                 // Example: CharacterId 3 and CombatId 3 give 3 ^ 3 = 0.
-                return hashme_b ^ hashme_a;
+                return characterIdHash ^ combatIdHash;
             }
 
             public bool Equals(CharacterJoinCombat that)
@@ -53,9 +53,9 @@ namespace SpacetimeDB.Types
                 }
                 // Both ids must match for equality; an instance never equals one of another
                 // reducer type even with equal ids, since the as cast yields null.
-                bool cmp_b = CharacterId.Equals(that.CharacterId);
-                bool cmp_a = CombatId.Equals(that.CombatId);
-                return cmp_b && cmp_a;
+                bool characterIdEqual = CharacterId.Equals(that.CharacterId);
+                bool combatIdEqual = CombatId.Equals(that.CombatId);
+                return characterIdEqual && combatIdEqual;
             }
 
             public override bool Equals(object that)

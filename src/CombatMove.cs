@@ -40,11 +40,11 @@ namespace SpacetimeDB.Types
 
             public override int GetHashCode()
             {
-                int hashme_b = TargetX.GetHashCode();
-                int hashme_a = TargetY.GetHashCode();
+                int targetXHash = TargetX.GetHashCode();
+                int targetYHash = TargetY.GetHashCode();
                 // XOR makes swapped coordinates collide: (2, 7) and (7, 2) both hash to 5, and any
                 // (n, n) hashes to 0. Equals still separates them.
-                return hashme_b ^ hashme_a;
+                return targetXHash ^ targetYHash;
             }
 
             public bool Equals(CombatMove that)
@@ -53,10 +53,10 @@ namespace SpacetimeDB.Types
                 {
                     return false;
                 }
-                bool cmp_b = TargetX.Equals(that.TargetX);
-                bool cmp_a = TargetY.Equals(that.TargetY);
+                bool targetXEqual = TargetX.Equals(that.TargetX);
+                bool targetYEqual = TargetY.Equals(that.TargetY);
                 // Equality needs both coordinates to match; there is no tolerance.
-                return cmp_b && cmp_a;
+                return targetXEqual && targetYEqual;
             }
 
             public override bool Equals(object that)

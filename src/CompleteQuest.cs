@@ -41,12 +41,12 @@ namespace SpacetimeDB.Types
 
             public override int GetHashCode()
             {
-                int hashme_b = QuestId.GetHashCode();
-                int hashme_a = NpcId.GetHashCode();
+                int questIdHash = QuestId.GetHashCode();
+                int npcIdHash = NpcId.GetHashCode();
                 // Because both fields share a type, XOR is symmetric: QuestId 4 with NpcId 9
                 // hashes the same as QuestId 9 with NpcId 4, value 13. Equals still tells them
                 // apart.
-                return hashme_b ^ hashme_a;
+                return questIdHash ^ npcIdHash;
             }
 
             public bool Equals(CompleteQuest that)
@@ -55,10 +55,10 @@ namespace SpacetimeDB.Types
                 {
                     return false;
                 }
-                bool cmp_b = QuestId.Equals(that.QuestId);
-                bool cmp_a = NpcId.Equals(that.NpcId);
+                bool questIdEqual = QuestId.Equals(that.QuestId);
+                bool npcIdEqual = NpcId.Equals(that.NpcId);
                 // Both ids must be equal for two requests to be equal.
-                return cmp_b && cmp_a;
+                return questIdEqual && npcIdEqual;
             }
 
             public override bool Equals(object that)

@@ -47,11 +47,11 @@ namespace SpacetimeDB.Types
 
             public override int GetHashCode()
             {
-                int hashme_c = Name == null ? 0 : Name.GetHashCode();
-                int hashme_a = RaceId.GetHashCode();
+                int nameHash = Name == null ? 0 : Name.GetHashCode();
+                int raceIdHash = RaceId.GetHashCode();
                 // Appearance contributes its own hash; a null Appearance counts as 0.
-                int hashme_b = Appearance == null ? 0 : Appearance.GetHashCode();
-                return hashme_c ^ hashme_a ^ hashme_b;
+                int appearanceHash = Appearance == null ? 0 : Appearance.GetHashCode();
+                return nameHash ^ raceIdHash ^ appearanceHash;
             }
 
             public bool Equals(CreateCharacter that)
@@ -60,13 +60,13 @@ namespace SpacetimeDB.Types
                 {
                     return false;
                 }
-                bool cmp_c = Name == null ? that.Name == null : Name.Equals(that.Name);
-                bool cmp_a = RaceId.Equals(that.RaceId);
+                bool nameEqual = Name == null ? that.Name == null : Name.Equals(that.Name);
+                bool raceIdEqual = RaceId.Equals(that.RaceId);
                 // Appearance equality is delegated to StCharacterAppearance.Equals. Two nulls are
                 // equal; null against non-null is not.
-                bool cmp_b = Appearance == null ? that.Appearance == null : Appearance.Equals(that.Appearance);
+                bool appearanceEqual = Appearance == null ? that.Appearance == null : Appearance.Equals(that.Appearance);
                 // All three fields must match for two creation requests to be equal.
-                return cmp_c && cmp_a && cmp_b;
+                return nameEqual && raceIdEqual && appearanceEqual;
             }
 
             public override bool Equals(object that)

@@ -182,24 +182,24 @@ namespace SpacetimeDB.Types
         {
             if (that == null)
                 return false;
-            var set0 = Id == that.Id;
-            var set1 = MapId == that.MapId;
-            var set2 = PosX == that.PosX;
-            var set3 = PosZ == that.PosZ;
-            var set4 = ItemDefinitionId == that.ItemDefinitionId;
-            var set5 = Quantity == that.Quantity;
-            var set6 = Vitality == that.Vitality;
-            var set7 = Ground == that.Ground;
-            var set8 = Wind == that.Wind;
-            var set9 = Fire == that.Fire;
-            var set10 = Water == that.Water;
-            var set11 = Wisdom == that.Wisdom;
-            var set12 = Initiative == that.Initiative;
-            var set13 = Ap == that.Ap;
-            var set14 = Mp == that.Mp;
-            var set15 = Range == that.Range;
-            var set16 = CriticalPercentage == that.CriticalPercentage;
-            return set0 && set1 && set2 && set3 && set4 && set5 && set6 && set7 && set8 && set9 && set10 && set11 && set12 && set13 && set14 && set15 && set16;
+            var idEqual = Id == that.Id;
+            var mapIdEqual = MapId == that.MapId;
+            var posXEqual = PosX == that.PosX;
+            var posZEqual = PosZ == that.PosZ;
+            var itemDefinitionIdEqual = ItemDefinitionId == that.ItemDefinitionId;
+            var quantityEqual = Quantity == that.Quantity;
+            var vitalityEqual = Vitality == that.Vitality;
+            var groundEqual = Ground == that.Ground;
+            var windEqual = Wind == that.Wind;
+            var fireEqual = Fire == that.Fire;
+            var waterEqual = Water == that.Water;
+            var wisdomEqual = Wisdom == that.Wisdom;
+            var initiativeEqual = Initiative == that.Initiative;
+            var apEqual = Ap == that.Ap;
+            var mpEqual = Mp == that.Mp;
+            var rangeEqual = Range == that.Range;
+            var criticalPercentageEqual = CriticalPercentage == that.CriticalPercentage;
+            return idEqual && mapIdEqual && posXEqual && posZEqual && itemDefinitionIdEqual && quantityEqual && vitalityEqual && groundEqual && windEqual && fireEqual && waterEqual && wisdomEqual && initiativeEqual && apEqual && mpEqual && rangeEqual && criticalPercentageEqual;
         }
 
         public override bool Equals(object? that)
@@ -309,11 +309,11 @@ namespace SpacetimeDB.Types
         {
             if (that == null)
                 return false;
-            var set0 = Id == that.Id;
-            var set1 = ChallengerIdentity.Equals(that.ChallengerIdentity);
-            var set2 = ChallengedIdentity.Equals(that.ChallengedIdentity);
-            var set3 = ScheduledId == that.ScheduledId;
-            return set0 && set1 && set2 && set3;
+            var idEqual = Id == that.Id;
+            var challengerIdentityEqual = ChallengerIdentity.Equals(that.ChallengerIdentity);
+            var challengedIdentityEqual = ChallengedIdentity.Equals(that.ChallengedIdentity);
+            var scheduledIdEqual = ScheduledId == that.ScheduledId;
+            return idEqual && challengerIdentityEqual && challengedIdentityEqual && scheduledIdEqual;
         }
 
         public override bool Equals(object? that)
@@ -417,10 +417,10 @@ namespace SpacetimeDB.Types
         {
             if (that == null)
                 return false;
-            var set0 = ScheduledId == that.ScheduledId;
-            var set1 = InviteId == that.InviteId;
-            var set2 = ScheduledAt == null ? that.ScheduledAt == null : ScheduledAt.Equals(that.ScheduledAt);
-            return set0 && set1 && set2;
+            var scheduledIdEqual = ScheduledId == that.ScheduledId;
+            var inviteIdEqual = InviteId == that.InviteId;
+            var scheduledAtEqual = ScheduledAt == null ? that.ScheduledAt == null : ScheduledAt.Equals(that.ScheduledAt);
+            return scheduledIdEqual && inviteIdEqual && scheduledAtEqual;
         }
 
         public override bool Equals(object? that)
@@ -531,11 +531,11 @@ namespace SpacetimeDB.Types
         {
             if (that == null)
                 return false;
-            var set0 = Id == that.Id;
-            var set1 = NameKey == null ? that.NameKey == null : NameKey.Equals(that.NameKey);
-            var set2 = FinalMapId == that.FinalMapId;
-            var set3 = BossMobDefinitionId == that.BossMobDefinitionId;
-            return set0 && set1 && set2 && set3;
+            var idEqual = Id == that.Id;
+            var nameKeyEqual = NameKey == null ? that.NameKey == null : NameKey.Equals(that.NameKey);
+            var finalMapIdEqual = FinalMapId == that.FinalMapId;
+            var bossMobDefinitionIdEqual = BossMobDefinitionId == that.BossMobDefinitionId;
+            return idEqual && nameKeyEqual && finalMapIdEqual && bossMobDefinitionIdEqual;
         }
 
         public override bool Equals(object? that)

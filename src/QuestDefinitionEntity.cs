@@ -136,23 +136,23 @@ namespace SpacetimeDB.Types
         {
             if (that == null)
                 return false;
-            var __condition_0 = Id.Equals(that.Id);
-            var __condition_1 = NameKey == null ? that.NameKey == null : NameKey.Equals(that.NameKey);
-            var __condition_2 = DescKey == null ? that.DescKey == null : DescKey.Equals(that.DescKey);
+            var idEqual = Id.Equals(that.Id);
+            var nameKeyEqual = NameKey == null ? that.NameKey == null : NameKey.Equals(that.NameKey);
+            var descKeyEqual = DescKey == null ? that.DescKey == null : DescKey.Equals(that.DescKey);
             // A null list equals only another null list, never an empty one. Counts are checked
             // first because Zip stops at the shorter list, which would otherwise let a list match
             // its own prefix. Elements are compared by position, so the same entries in another
             // order are unequal.
-            var __condition_3 = Objectives == null || that.Objectives == null ? Objectives == that.Objectives : Objectives.Count != that.Objectives.Count ? false : Objectives.Zip(that.Objectives, (__x, __y) => __x == null ? __y == null : __x.Equals(__y)).All(__x => __x);
-            var __condition_4 = Requirements == null || that.Requirements == null ? Requirements == that.Requirements : Requirements.Count != that.Requirements.Count ? false : Requirements.Zip(that.Requirements, (__x, __y) => __x == null ? __y == null : __x.Equals(__y)).All(__x => __x);
-            var __condition_5 = Rewards == null || that.Rewards == null ? Rewards == that.Rewards : Rewards.Count != that.Rewards.Count ? false : Rewards.Zip(that.Rewards, (__x, __y) => __x == null ? __y == null : __x.Equals(__y)).All(__x => __x);
-            var __condition_6 = CompletionTrigger == null ? that.CompletionTrigger == null : CompletionTrigger.Equals(that.CompletionTrigger);
-            var __condition_7 = CanCancel.Equals(that.CanCancel);
-            var __condition_8 = Repeatable.Equals(that.Repeatable);
+            var objectivesEqual = Objectives == null || that.Objectives == null ? Objectives == that.Objectives : Objectives.Count != that.Objectives.Count ? false : Objectives.Zip(that.Objectives, (__x, __y) => __x == null ? __y == null : __x.Equals(__y)).All(__x => __x);
+            var requirementsEqual = Requirements == null || that.Requirements == null ? Requirements == that.Requirements : Requirements.Count != that.Requirements.Count ? false : Requirements.Zip(that.Requirements, (__x, __y) => __x == null ? __y == null : __x.Equals(__y)).All(__x => __x);
+            var rewardsEqual = Rewards == null || that.Rewards == null ? Rewards == that.Rewards : Rewards.Count != that.Rewards.Count ? false : Rewards.Zip(that.Rewards, (__x, __y) => __x == null ? __y == null : __x.Equals(__y)).All(__x => __x);
+            var completionTriggerEqual = CompletionTrigger == null ? that.CompletionTrigger == null : CompletionTrigger.Equals(that.CompletionTrigger);
+            var canCancelEqual = CanCancel.Equals(that.CanCancel);
+            var repeatableEqual = Repeatable.Equals(that.Repeatable);
             // The entries are uint values and cannot be null, so they are compared without a null
             // test.
-            var __condition_9 = ChainUnlocks == null || that.ChainUnlocks == null ? ChainUnlocks == that.ChainUnlocks : ChainUnlocks.Count != that.ChainUnlocks.Count ? false : ChainUnlocks.Zip(that.ChainUnlocks, (__x, __y) => __x.Equals(__y)).All(__x => __x);
-            return __condition_0 && __condition_1 && __condition_2 && __condition_3 && __condition_4 && __condition_5 && __condition_6 && __condition_7 && __condition_8 && __condition_9;
+            var chainUnlocksEqual = ChainUnlocks == null || that.ChainUnlocks == null ? ChainUnlocks == that.ChainUnlocks : ChainUnlocks.Count != that.ChainUnlocks.Count ? false : ChainUnlocks.Zip(that.ChainUnlocks, (__x, __y) => __x.Equals(__y)).All(__x => __x);
+            return idEqual && nameKeyEqual && descKeyEqual && objectivesEqual && requirementsEqual && rewardsEqual && completionTriggerEqual && canCancelEqual && repeatableEqual && chainUnlocksEqual;
         }
 
         public override bool Equals(object? that)

@@ -77,13 +77,13 @@ namespace SpacetimeDB.Types
         {
             if (that == null)
                 return false;
-            var __condition_0 = Id.Equals(that.Id);
-            var __condition_1 = CharacterQuestId.Equals(that.CharacterQuestId);
-            var __condition_2 = ObjectiveIndex.Equals(that.ObjectiveIndex);
-            var __condition_3 = CurrentValue.Equals(that.CurrentValue);
-            var __condition_4 = TargetValue.Equals(that.TargetValue);
-            var __condition_5 = Completed.Equals(that.Completed);
-            return __condition_0 && __condition_1 && __condition_2 && __condition_3 && __condition_4 && __condition_5;
+            var idEqual = Id.Equals(that.Id);
+            var characterQuestIdEqual = CharacterQuestId.Equals(that.CharacterQuestId);
+            var objectiveIndexEqual = ObjectiveIndex.Equals(that.ObjectiveIndex);
+            var currentValueEqual = CurrentValue.Equals(that.CurrentValue);
+            var targetValueEqual = TargetValue.Equals(that.TargetValue);
+            var completedEqual = Completed.Equals(that.Completed);
+            return idEqual && characterQuestIdEqual && objectiveIndexEqual && currentValueEqual && targetValueEqual && completedEqual;
         }
 
         public override bool Equals(object? that)

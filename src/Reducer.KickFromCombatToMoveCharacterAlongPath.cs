@@ -47,12 +47,12 @@ namespace SpacetimeDB.Types
             {
                 // The three hashes are combined with XOR. If CharacterId equals TargetCharacterId
                 // the two cancel out (5 ^ 5 = 0), so the result is just the hash of CombatId.
-                var hashCode_y705nkg = CharacterId.GetHashCode();
-                var hashCode_u3368c = TargetCharacterId.GetHashCode();
-                var hashCode_ufyizq = CombatId.GetHashCode();
+                var characterIdHash = CharacterId.GetHashCode();
+                var targetCharacterIdHash = TargetCharacterId.GetHashCode();
+                var combatIdHash = CombatId.GetHashCode();
                 // Swapping CharacterId and TargetCharacterId gives the same hash, because XOR
                 // ignores order. Equals still tells the two apart, so only collisions rise.
-                return hashCode_y705nkg ^ hashCode_u3368c ^ hashCode_ufyizq;
+                return characterIdHash ^ targetCharacterIdHash ^ combatIdHash;
             }
             
             public bool Equals(KickFromCombat that)
@@ -63,10 +63,10 @@ namespace SpacetimeDB.Types
                 {
                     return false;
                 }
-                var equal_y705nkg = CharacterId.Equals(that.CharacterId);
-                var equal_u3368c = TargetCharacterId.Equals(that.TargetCharacterId);
-                var equal_ufyizq = CombatId.Equals(that.CombatId);
-                return equal_y705nkg && equal_u3368c && equal_ufyizq;
+                var characterIdEqual = CharacterId.Equals(that.CharacterId);
+                var targetCharacterIdEqual = TargetCharacterId.Equals(that.TargetCharacterId);
+                var combatIdEqual = CombatId.Equals(that.CombatId);
+                return characterIdEqual && targetCharacterIdEqual && combatIdEqual;
             }
             
             public override bool Equals(object? that)
@@ -187,9 +187,9 @@ namespace SpacetimeDB.Types
             {
                 // If the leader and the target are the same id, the XOR gives 0. Any self-kick
                 // message therefore hashes to 0.
-                var hashCode_z4dkc8 = LeaderCharacterId.GetHashCode();
-                var hashCode_upgqgw = TargetCharacterId.GetHashCode();
-                return hashCode_z4dkc8 ^ hashCode_upgqgw;
+                var leaderCharacterIdHash = LeaderCharacterId.GetHashCode();
+                var targetCharacterIdHash = TargetCharacterId.GetHashCode();
+                return leaderCharacterIdHash ^ targetCharacterIdHash;
             }
             
             public bool Equals(KickPartyMember that)
@@ -198,9 +198,9 @@ namespace SpacetimeDB.Types
                 {
                     return false;
                 }
-                var equal_z4dkc8 = LeaderCharacterId.Equals(that.LeaderCharacterId);
-                var equal_upgqgw = TargetCharacterId.Equals(that.TargetCharacterId);
-                return equal_z4dkc8 && equal_upgqgw;
+                var leaderCharacterIdEqual = LeaderCharacterId.Equals(that.LeaderCharacterId);
+                var targetCharacterIdEqual = TargetCharacterId.Equals(that.TargetCharacterId);
+                return leaderCharacterIdEqual && targetCharacterIdEqual;
             }
             
             public override bool Equals(object? that)
@@ -804,52 +804,52 @@ namespace SpacetimeDB.Types
             {
                 // Each path list gets its own hash, and the four are XORed together. Identical
                 // PathX and PathY lists cancel each other out.
-                var hashCode_w68bhc = CharacterId.GetHashCode();
+                var characterIdHash = CharacterId.GetHashCode();
                 // A null list adds 0. An empty list adds the result of a HashCode that was given
                 // no values, so null and empty usually hash differently, matching Equals.
-                var hashCode_3j6uwj = 0;
+                var pathXHash = 0;
                 if (((object?)PathX) != null)
                 {
                     // System.HashCode uses a random seed for each process. These hashes differ
                     // between runs and must not be stored or sent anywhere.
-                    var hashCode_frb241 = new System.HashCode();
+                    var pathXHasher = new System.HashCode();
                     // Elements are added in order, so the same values in a different order hash
                     // differently, as Equals requires.
                     for (int i = 0; i < PathX.Count; i++)
                     {
-                        var temp_y4d0cl = PathX[i];
-                        var hashCode_8840hq = temp_y4d0cl.GetHashCode();
-                        hashCode_frb241.Add(hashCode_8840hq);
+                        var element = PathX[i];
+                        var elementHash = element.GetHashCode();
+                        pathXHasher.Add(elementHash);
                     }
-                    hashCode_3j6uwj = hashCode_frb241.ToHashCode();
+                    pathXHash = pathXHasher.ToHashCode();
                 }
-                var hashCode_90lc0a = 0;
+                var pathYHash = 0;
                 if (((object?)PathY) != null)
                 {
-                    var hashCode_0edfmk = new System.HashCode();
+                    var pathYHasher = new System.HashCode();
                     for (int i = 0; i < PathY.Count; i++)
                     {
-                        var temp_y4d0cl = PathY[i];
-                        var hashCode_36cbba = temp_y4d0cl.GetHashCode();
-                        hashCode_0edfmk.Add(hashCode_36cbba);
+                        var element = PathY[i];
+                        var elementHash = element.GetHashCode();
+                        pathYHasher.Add(elementHash);
                     }
-                    hashCode_90lc0a = hashCode_0edfmk.ToHashCode();
+                    pathYHash = pathYHasher.ToHashCode();
                 }
-                var hashCode_gguhay = 0;
+                var pathZHash = 0;
                 if (((object?)PathZ) != null)
                 {
-                    var hashCode_ik0n26 = new System.HashCode();
+                    var pathZHasher = new System.HashCode();
                     for (int i = 0; i < PathZ.Count; i++)
                     {
-                        var temp_y4d0cl = PathZ[i];
-                        var hashCode_t56z4r = temp_y4d0cl.GetHashCode();
-                        hashCode_ik0n26.Add(hashCode_t56z4r);
+                        var element = PathZ[i];
+                        var elementHash = element.GetHashCode();
+                        pathZHasher.Add(elementHash);
                     }
-                    hashCode_gguhay = hashCode_ik0n26.ToHashCode();
+                    pathZHash = pathZHasher.ToHashCode();
                 }
                 // CharacterId is combined with the three list hashes by XOR. A change to a list
                 // after the message is placed in a hash set moves it to the wrong bucket.
-                return hashCode_w68bhc ^ hashCode_3j6uwj ^ hashCode_90lc0a ^ hashCode_gguhay;
+                return characterIdHash ^ pathXHash ^ pathYHash ^ pathZHash;
             }
             
             public bool Equals(MoveCharacterAlongPath that)
@@ -858,67 +858,67 @@ namespace SpacetimeDB.Types
                 {
                     return false;
                 }
-                var equal_w68bhc = CharacterId.Equals(that.CharacterId);
+                var characterIdEqual = CharacterId.Equals(that.CharacterId);
                 // The comparison starts as true and is cleared on the first difference, so an
                 // empty list equals another empty list.
-                var equal_3j6uwj = true;
+                var pathXEqual = true;
                 // If either list is null, they compare by reference: equal only when both are
                 // null. A null list never equals an empty one.
                 if (((object?)PathX) == null || ((object?)that.PathX) == null) {
-                    equal_3j6uwj = ((object?)PathX) == ((object?)that.PathX);
+                    pathXEqual = ((object?)PathX) == ((object?)that.PathX);
                 } else if (PathX.Count != that.PathX.Count) {
-                    equal_3j6uwj = false;
+                    pathXEqual = false;
                 } else {
                     for (int i = 0; i < PathX.Count; i++)
                     {
-                        var temp_y4d0cl = PathX[i];
-                        var temp_9grf43 = that.PathX[i];
+                        var element = PathX[i];
+                        var otherElement = that.PathX[i];
                         // int.Equals compares by value. Each index is compared in order, and the
                         // loop stops at the first difference.
-                        if (!temp_y4d0cl.Equals(temp_9grf43))
+                        if (!element.Equals(otherElement))
                         {
-                            equal_3j6uwj = false;
+                            pathXEqual = false;
                             break;
                         }
                     }
                 }
-                var equal_90lc0a = true;
+                var pathYEqual = true;
                 if (((object?)PathY) == null || ((object?)that.PathY) == null) {
-                    equal_90lc0a = ((object?)PathY) == ((object?)that.PathY);
+                    pathYEqual = ((object?)PathY) == ((object?)that.PathY);
                 } else if (PathY.Count != that.PathY.Count) {
-                    equal_90lc0a = false;
+                    pathYEqual = false;
                 } else {
                     for (int i = 0; i < PathY.Count; i++)
                     {
-                        var temp_y4d0cl = PathY[i];
-                        var temp_9grf43 = that.PathY[i];
-                        if (!temp_y4d0cl.Equals(temp_9grf43))
+                        var element = PathY[i];
+                        var otherElement = that.PathY[i];
+                        if (!element.Equals(otherElement))
                         {
-                            equal_90lc0a = false;
+                            pathYEqual = false;
                             break;
                         }
                     }
                 }
-                var equal_gguhay = true;
+                var pathZEqual = true;
                 if (((object?)PathZ) == null || ((object?)that.PathZ) == null) {
-                    equal_gguhay = ((object?)PathZ) == ((object?)that.PathZ);
+                    pathZEqual = ((object?)PathZ) == ((object?)that.PathZ);
                 } else if (PathZ.Count != that.PathZ.Count) {
-                    equal_gguhay = false;
+                    pathZEqual = false;
                 } else {
                     for (int i = 0; i < PathZ.Count; i++)
                     {
-                        var temp_y4d0cl = PathZ[i];
-                        var temp_9grf43 = that.PathZ[i];
-                        if (!temp_y4d0cl.Equals(temp_9grf43))
+                        var element = PathZ[i];
+                        var otherElement = that.PathZ[i];
+                        if (!element.Equals(otherElement))
                         {
-                            equal_gguhay = false;
+                            pathZEqual = false;
                             break;
                         }
                     }
                 }
                 // All four parts are computed before the result is combined, so a difference in
                 // CharacterId does not skip the list comparisons.
-                return equal_w68bhc && equal_3j6uwj && equal_90lc0a && equal_gguhay;
+                return characterIdEqual && pathXEqual && pathYEqual && pathZEqual;
             }
             
             public override bool Equals(object? that)

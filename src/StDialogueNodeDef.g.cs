@@ -65,13 +65,13 @@ namespace SpacetimeDB.Types
         {
             var hashResponses = 0;
             if (Responses != null) {
-                var __histogram_Responses = new System.HashCode();
+                var __hasher_Responses = new System.HashCode();
                 for (int __i_Responses = 0; __i_Responses < Responses.Count; __i_Responses++)
                 {
                     var __elem_Responses = Responses[__i_Responses];
-                    __histogram_Responses.Add(__elem_Responses == null ? 0 : __elem_Responses.GetHashCode());
+                    __hasher_Responses.Add(__elem_Responses == null ? 0 : __elem_Responses.GetHashCode());
                 }
-                hashResponses = __histogram_Responses.ToHashCode();
+                hashResponses = __hasher_Responses.ToHashCode();
             }
             return Id.GetHashCode() ^ (TextKey == null ? 0 : TextKey.GetHashCode()) ^ hashResponses;
         }
