@@ -78,8 +78,7 @@ namespace SpacetimeDB.Types
             public override int GetHashCode()
             {
                 // With one field, the hash is just the id's hash.
-                int hashCode = ChallengedCharacterId.GetHashCode();
-                return hashCode;
+                return ChallengedCharacterId.GetHashCode();
             }
 
             public bool Equals(SendDuelInvite that)
@@ -89,8 +88,7 @@ namespace SpacetimeDB.Types
                 {
                     return false;
                 }
-                var ChallengedCharacterId_equals = ChallengedCharacterId.Equals(that.ChallengedCharacterId);
-                return ChallengedCharacterId_equals;
+                return ChallengedCharacterId.Equals(that.ChallengedCharacterId);
             }
 
             public override bool Equals(object that)

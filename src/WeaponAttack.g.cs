@@ -66,8 +66,7 @@ namespace SpacetimeDB.Types
                 {
                     return false;
                 }
-                var TargetEntityIdEqual = TargetEntityId.Equals(that.TargetEntityId);
-                return TargetEntityIdEqual;
+                return TargetEntityId.Equals(that.TargetEntityId);
             }
 
             public override bool Equals(object that)
