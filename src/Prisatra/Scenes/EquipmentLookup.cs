@@ -22,7 +22,6 @@ public readonly struct EquipmentKeys : IEquatable<EquipmentKeys>
         // gives equal values and hashes.
         _keys = keys
             .Where(k => !string.IsNullOrEmpty(k))
-            .Select(k => k)
             .Distinct(StringComparer.Ordinal)
             .OrderBy(k => k, StringComparer.Ordinal)
             .ToArray();

@@ -35,7 +35,7 @@ public partial class MarketBoardNode : Node3D, IInteractable
     /// Rebuilt on every read, so combat state is checked each time actions are requested.
     /// </summary>
     private InteractionAction? BrowseAction => WorldScene.IsLocalInCombat()
-        ? (InteractionAction?)null
+        ? null
         : new InteractionAction(LocalizationService.Instance.Tr("ui.market.action_browse"), OnBrowse);
 
     /// <summary>

@@ -107,7 +107,7 @@ public partial class NavData : Node
             _cells.Add(new NavCell(x, z, level, flags, height));
         }
 
-        if (_cells.Count != (long)cellCount)
+        if (_cells.Count != cellCount)
         {
             ClientLog.Warn($"[NavData] '{NavPath}' declared {cellCount} surfaces but held {_cells.Count}.");
         }

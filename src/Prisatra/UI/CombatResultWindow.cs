@@ -58,16 +58,15 @@ public partial class CombatResultWindow : GameWindow
 
         if (loot == null || loot.Count == 0)
         {
-            var noLoot = new Label { Text = "No loot" };
-            _lootGrid.AddChild(noLoot);
+            _lootGrid.AddChild(new Label { Text = "No loot" });
             return;
         }
 
         // Only the first inventory row for the selected character is copied, then the scan stops.
         uint charId = WorldScene.SelectedCharacterId;
         var inventoryCopy = new List<ItemDetailsView>();
-        if (SpacetimeManager.Instance?.Conn is { } conn1)
-            foreach (var inv in conn1.Db.CharacterInventory.Iter())
+        if (SpacetimeManager.Instance?.Conn is { } conn)
+            foreach (var inv in conn.Db.CharacterInventory.Iter())
                 if (inv.CharacterId == charId) { inventoryCopy.AddRange(inv.Items); break; }
 
         // Each loot entry claims one matching inventory item and removes it from the copy, so two
