@@ -35,10 +35,10 @@ public partial class MarketSellForm : PanelContainer
         {
             BgColor = UiTokens.Surface.Inner,
             BorderColor = UiTokens.Border.Control,
-            BorderWidthLeft = 1,
-            BorderWidthRight = 1,
-            BorderWidthTop = 1,
-            BorderWidthBottom = 1,
+            BorderWidthLeft = UiTokens.Border.ControlWidth,
+            BorderWidthRight = UiTokens.Border.ControlWidth,
+            BorderWidthTop = UiTokens.Border.ControlWidth,
+            BorderWidthBottom = UiTokens.Border.ControlWidth,
             ContentMarginLeft = 8, ContentMarginRight = 8,
             ContentMarginTop = 8, ContentMarginBottom = 8
         });
@@ -58,7 +58,7 @@ public partial class MarketSellForm : PanelContainer
         root.AddChild(_hint);
 
         var fields = new VBoxContainer();
-        fields.AddThemeConstantOverride("separation", 4);
+        fields.AddThemeConstantOverride("separation", UiTokens.Space.RowSeparation);
         _fields = fields;
         root.AddChild(fields);
 
