@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Prisatra.Tests;
 
-/// <summary>The bindings' jobs through DbConnection, RemoteTables and RemoteReducers against the server stand-in.</summary>
+/// <summary>What the bindings do through DbConnection, RemoteTables and RemoteReducers against the server stand-in.</summary>
 public sealed class ConnectionTests : IDisposable
 {
     private const string Hero = """{"Id": 1, "Identity": "hero-token", "Name": "Ayla", "Level": 3, "MapId": 5, "LastLogin": "2026-01-02T03:04:05Z", "RaceId": 2}""";

@@ -78,14 +78,14 @@ public class RewardWindowTests
     {
         using (var game = new Game())
         {
-            var window = FinishCombat(game);
+            FinishCombat(game);
             Assert.Equal("No loot", Game.Find<Label>(game.Node<GridContainer>(Result + "LootScroll/LootGrid")).Text);
         }
 
         using (var game = new Game())
         {
             // The player holds one Wolf Pelt stack (25): the first drop shows it, the second its definition.
-            var window = FinishCombat(game, Loot(1), Loot(2));
+            FinishCombat(game, Loot(1), Loot(2));
             var slots = game.Node<GridContainer>(Result + "LootScroll/LootGrid").GetChildren().OfType<ItemSlotPanel>().ToArray();
             Assert.Equal(2, slots.Length);
             var tooltip = game.Node<TooltipOverlay>("HUD/TooltipOverlay");
