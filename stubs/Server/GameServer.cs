@@ -61,9 +61,9 @@ namespace Prisatra.Server
             {
                 var handle = field.GetValue(db)!;
                 var name = (string)handle.GetType().GetProperty("RemoteTableName")!.GetValue(handle)!;
-                var key = handle.GetType().GetMethod("GetPrimaryKey", BindingFlags.NonPublic | BindingFlags.Instance)!;
+                var getPrimaryKey = handle.GetType().GetMethod("GetPrimaryKey", BindingFlags.NonPublic | BindingFlags.Instance)!;
                 var rowType = handle.GetType().BaseType!.GetGenericArguments()[1];
-                var table = new Table { Name = name, RowType = rowType, Key = row => key.Invoke(handle, new[] { row })! };
+                var table = new Table { Name = name, RowType = rowType, Key = row => getPrimaryKey.Invoke(handle, new[] { row })! };
                 tables[name] = table;
                 tables[field.Name] = table;
             }
