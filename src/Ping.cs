@@ -11,7 +11,6 @@ namespace SpacetimeDB.Types
 {
     public abstract partial class Reducer
     {
-        [SpacetimeDB.Type]
         [DataContract]
         public sealed class Ping : Reducer, IReducerArgs, SpacetimeDB.BSATN.IStructuralReadWrite, System.IEquatable<Reducer.Ping>
         {

@@ -562,7 +562,6 @@ namespace SpacetimeDB.Types
         /// MarkReady has no arguments. All instances are equal, hash to 0, and serialize to zero
         /// bytes, as ReadFields and WriteFields below are empty.
         /// </summary>
-        [Type]
         [DataContract]
         public sealed class MarkReady : Reducer, IReducerArgs, IStructuralReadWrite, System.IEquatable<MarkReady>
         {
@@ -662,7 +661,6 @@ namespace SpacetimeDB.Types
         /// Mount has the same shape as MarkReady: no arguments, every instance equal, a hash of 0,
         /// and an empty payload.
         /// </summary>
-        [Type]
         [DataContract]
         public sealed class Mount : Reducer, IReducerArgs, IStructuralReadWrite, System.IEquatable<Mount>
         {

@@ -11,7 +11,6 @@ namespace SpacetimeDB.Types
 {
     public abstract partial class Reducer
     {
-        [SpacetimeDB.Type]
         [DataContract]
         public sealed class SeedExchange : Reducer, IReducerArgs, SpacetimeDB.BSATN.IStructuralReadWrite, System.IEquatable<Reducer.SeedExchange>
         {

@@ -3,7 +3,6 @@ using SpacetimeDB.BSATN;
 
 namespace SpacetimeDB.Types
 {
-    [SpacetimeDB.Type]
     public record StQuestReward : SpacetimeDB.TaggedEnum<(StExperienceReward Experience, StItemReward Item, StKomaReward Koma)>
     {
         public sealed record Experience(StExperienceReward Experience_) : StQuestReward

@@ -10,7 +10,6 @@ namespace SpacetimeDB.Types
     public abstract partial class Reducer
     {
         [DataContract]
-        [Type]
         public sealed class UnmarkReady : Reducer, IReducerArgs, IStructuralReadWrite, IEquatable<UnmarkReady>
         {
             string IReducerArgs.ReducerName => "unmark_ready";
