@@ -42,10 +42,6 @@ namespace SpacetimeDB.Codegen
         static Output Generate(INamedTypeSymbol type)
         {
             var hint = type.ToDisplayString().Replace('<', '_').Replace('>', '_') + ".g.cs";
-            bool partial = type.DeclaringSyntaxReferences.All(r =>
-                r.GetSyntax() is TypeDeclarationSyntax d && d.Modifiers.Any(SyntaxKind.PartialKeyword));
-            if (!partial)
-                return new Output { Hint = hint };
             var variants = type.BaseType is { Name: "TaggedEnum", TypeArguments: { Length: 1 } a } && a[0] is INamedTypeSymbol { IsTupleType: true } tuple
                 ? tuple.TupleElements : (ImmutableArray<IFieldSymbol>?)null;
             var body = variants != null ? TaggedEnum(type, variants.Value) : Product(type);
